@@ -14,8 +14,9 @@ public class TranslationService : SoapHttpClientProtocol
 {
 	public TranslationService()
 	{
-		// The setting is read from this program's own config file, which stays right where the
-		// runtime's appSettings would follow another host's file.
+		// Read from this program's own config file (iTranslator.exe.config): under Mono, once
+		// System.Web.Services is loaded, appSettings in another AppDomain (a test host's) fall
+		// back to the host process's config.
 		this.Url = ConfigurationManager.OpenExeConfiguration(typeof(TranslationService).Assembly.Location)
 			.AppSettings.Settings["TranslationService"].Value;
 	}
