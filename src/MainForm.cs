@@ -505,13 +505,22 @@ public class MainForm : System.Windows.Forms.Form
 	{
 		this.openFileDialog.DefaultExt = "txt";
 		this.openFileDialog.Filter = "テキスト(*.txt)|*.txt|全てのファイル(*.*)|*.*";
+		// The dialog must not move the current directory, where iTranslator.ini is kept.
+		this.openFileDialog.RestoreDirectory = true;
 		if(this.openFileDialog.ShowDialog() == DialogResult.OK)
 		{
 			// A newly loaded input makes the old translation stale.
 			this.textBox_output.Text = "";
 			RichTextBoxStreamType textBox_input_fileType = RichTextBoxStreamType.PlainText;
 			// PlainText keeps LoadFile from treating the file as RTF.
-			this.textBox_input.LoadFile(this.openFileDialog.FileName, textBox_input_fileType);
+			try
+			{
+				this.textBox_input.LoadFile(this.openFileDialog.FileName, textBox_input_fileType);
+			}
+			catch(Exception SystemExp)
+			{
+				MessageBox.Show(SystemExp.Message);
+			}
 		}
 	}
 
@@ -519,10 +528,18 @@ public class MainForm : System.Windows.Forms.Form
 	{
 		this.saveFileDialog.DefaultExt = "txt";
 		this.saveFileDialog.Filter = "テキスト(*.txt)|*.txt|全てのファイル(*.*)|*.*";
+		this.saveFileDialog.RestoreDirectory = true;
 		if(this.saveFileDialog.ShowDialog() == DialogResult.OK)
 		{
 			RichTextBoxStreamType textBox_output_fileType = RichTextBoxStreamType.PlainText;
-			this.textBox_output.SaveFile(this.saveFileDialog.FileName, textBox_output_fileType);
+			try
+			{
+				this.textBox_output.SaveFile(this.saveFileDialog.FileName, textBox_output_fileType);
+			}
+			catch(Exception SystemExp)
+			{
+				MessageBox.Show(SystemExp.Message);
+			}
 		}
 	}
 
@@ -585,6 +602,7 @@ public class MainForm : System.Windows.Forms.Form
 	{
 		VersionForm ver = new VersionForm();
 		ver.ShowDialog(this);
+		ver.Dispose();
 	}
 
 	private void MenuItem9Click(object sender, System.EventArgs e)
@@ -600,7 +618,14 @@ public class MainForm : System.Windows.Forms.Form
 		string[] str = (string[]) e.Data.GetData(DataFormats.FileDrop,false);
 		this.textBox_output.Text = "";
 		RichTextBoxStreamType textBox_input_fileType = RichTextBoxStreamType.PlainText;
-		this.textBox_input.LoadFile(str[0], textBox_input_fileType);
+		try
+		{
+			this.textBox_input.LoadFile(str[0], textBox_input_fileType);
+		}
+		catch(Exception SystemExp)
+		{
+			MessageBox.Show(SystemExp.Message);
+		}
 	}
 
 	private void textBox_inputDragEnter(object sender, System.Windows.Forms.DragEventArgs e)

@@ -42,6 +42,33 @@ public class FormTests : IDisposable
 		control.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] {args});
 	}
 
+	/// <summary>
+	/// Runs the action and closes the modal message box that it shows; tells whether one was shown.
+	/// </summary>
+	private static bool ClosesMessageBox(Action action)
+	{
+		bool shown = false;
+		using (Timer timer = new Timer())
+		{
+			timer.Interval = 100;
+			timer.Tick += delegate
+			{
+				foreach (Form open in Application.OpenForms)
+				{
+					if (open.Modal)
+					{
+						shown = true;
+						open.Close();
+						return;
+					}
+				}
+			};
+			timer.Start();
+			action();
+		}
+		return shown;
+	}
+
 	[Fact]
 	public void StartsAtEnglishToJapaneseWithoutIniAndSavesIt()
 	{
@@ -126,6 +153,11 @@ public class FormTests : IDisposable
 
 		Assert.Equal("hello\nこんにちは", form.textBox_input.Text);
 		Assert.Equal("", Get<RichTextBox>(form, "textBox_output").Text);
+
+		// A dropped folder can't be loaded: the program says so and goes on.
+		Assert.True(ClosesMessageBox(() => Raise(form.textBox_input, "OnDragDrop", new DragEventArgs(
+			new DataObject(DataFormats.FileDrop, new[] {folder}), 0, 0, 0, DragDropEffects.All, DragDropEffects.None))));
+		Assert.False(form.IsDisposed);
 	}
 
 	[Fact]
