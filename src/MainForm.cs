@@ -22,7 +22,7 @@ public class MainForm : System.Windows.Forms.Form
 	private System.Windows.Forms.ToolTip toolTip_translate;
 	private System.Windows.Forms.ComboBox comboBox;
 	private System.Windows.Forms.Label label_input;
-	private System.Windows.Forms.Button button1;
+	private System.Windows.Forms.Button button_translate;
 	private System.Windows.Forms.Button button_logo2;
 	private System.Windows.Forms.Button button_logo1;
 	private System.Windows.Forms.Button button_input;
@@ -94,11 +94,11 @@ public class MainForm : System.Windows.Forms.Form
 	}
 
 	/// <summary>
-	/// Event Handler (Sub Procedure of button1)
+	/// Event Handler (Sub Procedure of button_translate)
 	/// </summary>
 	/// <param name="sender"></param>
 	/// <param name="e"></param>
-	private void buttonClick(object sender, System.EventArgs e)
+	private void Button_translateClick(object sender, System.EventArgs e)
 	{
 		Language language;
 		TranslationService service = new TranslationService();
@@ -238,7 +238,7 @@ public class MainForm : System.Windows.Forms.Form
 			this.textBox_input = new System.Windows.Forms.RichTextBox();
 			this.button_logo1 = new System.Windows.Forms.Button();
 			this.button_logo2 = new System.Windows.Forms.Button();
-			this.button1 = new System.Windows.Forms.Button();
+			this.button_translate = new System.Windows.Forms.Button();
 			this.label_input = new System.Windows.Forms.Label();
 			this.comboBox = new System.Windows.Forms.ComboBox();
 			this.toolTip_translate = new System.Windows.Forms.ToolTip(this.components);
@@ -381,15 +381,15 @@ public class MainForm : System.Windows.Forms.Form
 			this.toolTip_logo2.SetToolTip(this.button_logo2, "「Author Site」に移動");
 			this.button_logo2.Click += new System.EventHandler(this.Button_logo2Click);
 			// 
-			// button1
+			// button_translate
 			// 
-			this.button1.Location = new System.Drawing.Point(136, 224);
-			this.button1.Name = "button1";
-			this.button1.Size = new System.Drawing.Size(128, 23);
-			this.button1.TabIndex = 4;
-			this.button1.Text = "翻訳(Ctrl+T)";
-			this.toolTip_translate.SetToolTip(this.button1, "翻訳の実行");
-			this.button1.Click += new System.EventHandler(this.buttonClick);
+			this.button_translate.Location = new System.Drawing.Point(136, 224);
+			this.button_translate.Name = "button_translate";
+			this.button_translate.Size = new System.Drawing.Size(128, 23);
+			this.button_translate.TabIndex = 4;
+			this.button_translate.Text = "翻訳(Ctrl+T)";
+			this.toolTip_translate.SetToolTip(this.button_translate, "翻訳の実行");
+			this.button_translate.Click += new System.EventHandler(this.Button_translateClick);
 			// 
 			// label_input
 			// 
@@ -465,7 +465,7 @@ public class MainForm : System.Windows.Forms.Form
 			this.Controls.Add(this.button_input);
 			this.Controls.Add(this.label_status);
 			this.Controls.Add(this.label_output);
-			this.Controls.Add(this.button1);
+			this.Controls.Add(this.button_translate);
 			this.Controls.Add(this.label_input);
 			this.Controls.Add(this.groupBox);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.Fixed3D;
@@ -643,7 +643,7 @@ public class MainForm : System.Windows.Forms.Form
 	/// </summary>
 	private void MenuItem11Click(object sender, System.EventArgs e)
 	{
-		this.buttonClick(sender, e);
+		this.Button_translateClick(sender, e);
 	}
 }
 }

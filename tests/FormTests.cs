@@ -110,7 +110,7 @@ public class FormTests : IDisposable
 		{
 			comboBox.SelectedIndex = 1;	// 英語→フランス語
 			form.textBox_input.Text = "Hello my friend";
-			Raise(Get<Button>(form, "button1"), "OnClick", EventArgs.Empty);
+			Raise(Get<Button>(form, "button_translate"), "OnClick", EventArgs.Empty);
 			Assert.Equal("bonjour my ami", output.Text);
 			Assert.Equal("Service is available.", status.Text);
 			Assert.Equal(Color.Lime, status.ForeColor);
@@ -132,7 +132,7 @@ public class FormTests : IDisposable
 		form.textBox_input.Text = "hello";
 		output.Text = "earlier";
 
-		Raise(Get<Button>(form, "button1"), "OnClick", EventArgs.Empty);
+		Raise(Get<Button>(form, "button_translate"), "OnClick", EventArgs.Empty);
 
 		Assert.Equal("Service isn't available.", status.Text);
 		Assert.Equal(Color.Red, status.ForeColor);
