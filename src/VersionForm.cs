@@ -14,7 +14,7 @@ using System.Diagnostics;
 			private System.Windows.Forms.Button button_confirm;
 			private System.Windows.Forms.Button button_logo2;
 			private System.Windows.Forms.Button button_logo1;
-			private System.Windows.Forms.Label label_output_color;
+			private System.Windows.Forms.Label label_version;
 			private System.Windows.Forms.Label label;
 			private System.Windows.Forms.FontDialog fontDialog;
 			private System.Windows.Forms.GroupBox groupBox;
@@ -35,7 +35,7 @@ using System.Diagnostics;
 		this.groupBox = new System.Windows.Forms.GroupBox();
 		this.fontDialog = new System.Windows.Forms.FontDialog();
 		this.label = new System.Windows.Forms.Label();
-		this.label_output_color = new System.Windows.Forms.Label();
+		this.label_version = new System.Windows.Forms.Label();
 		this.button_logo1 = new System.Windows.Forms.Button();
 		this.button_logo2 = new System.Windows.Forms.Button();
 		this.button_confirm = new System.Windows.Forms.Button();
@@ -56,15 +56,15 @@ using System.Diagnostics;
 		this.label.TabIndex = 4;
 		this.label.Text = "iTranslator for .NET";
 		this.label.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-		this.label_output_color.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-		this.label_output_color.Font = new System.Drawing.Font("ＭＳ Ｐゴシック", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(128)));
-		this.label_output_color.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
-		this.label_output_color.Location = new System.Drawing.Point(16, 120);
-		this.label_output_color.Name = "label_output_color";
-		this.label_output_color.Size = new System.Drawing.Size(280, 88);
-		this.label_output_color.TabIndex = 2;
-		this.label_output_color.Text = "9ヶ国語対応翻訳ソフト\nver. 1.2.0\n1997-2004 (C) alvoto.example";
-		this.label_output_color.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
+		this.label_version.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+		this.label_version.Font = new System.Drawing.Font("ＭＳ Ｐゴシック", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(128)));
+		this.label_version.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
+		this.label_version.Location = new System.Drawing.Point(16, 120);
+		this.label_version.Name = "label_version";
+		this.label_version.Size = new System.Drawing.Size(280, 88);
+		this.label_version.TabIndex = 2;
+		this.label_version.Text = "9ヶ国語対応翻訳ソフト\nver. 1.2.0\n1997-2004 (C) alvoto.example";
+		this.label_version.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
 		this.button_logo1.Image = ((System.Drawing.Image)(resources.GetObject("button_logo1.Image")));
 		this.button_logo1.Location = new System.Drawing.Point(16, 24);
 		this.button_logo1.Name = "button_logo1";
@@ -86,7 +86,7 @@ using System.Diagnostics;
 		this.ClientSize = new System.Drawing.Size(314, 266);
 		this.Controls.AddRange(new System.Windows.Forms.Control[] {
 																	  this.label,
-																	  this.label_output_color,
+																	  this.label_version,
 																	  this.button_confirm,
 																	  this.groupBox});
 		this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
