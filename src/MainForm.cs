@@ -71,7 +71,6 @@ public class MainForm : System.Windows.Forms.Form
 
 	private void InitApl()
 	{
-		String iniLangMode;
 		StringBuilder iniLangMode_GetBuffer = new StringBuilder(256);
 
 		try
@@ -80,10 +79,9 @@ public class MainForm : System.Windows.Forms.Form
 			// so starting the program from elsewhere reads a different settings file.
 			GetPrivateProfileString( "ENVIRONMENT", "LANGMODE", "Nothing", iniLangMode_GetBuffer, (uint)iniLangMode_GetBuffer.Capacity, 
 				Directory.GetCurrentDirectory() + "\\" + "iTranslator.ini" );
-			iniLangMode = iniLangMode_GetBuffer.ToString();
 			// The settings file stores the combo box position as a decimal string; if the key is
 			// absent the default "Nothing" fails to parse and the catch below applies.
-			comboBox.SelectedIndex=int.Parse(iniLangMode);
+			comboBox.SelectedIndex=int.Parse(iniLangMode_GetBuffer.ToString());
 		}
 		catch(Exception)
 		{
@@ -493,11 +491,9 @@ public class MainForm : System.Windows.Forms.Form
 		this.textBox_output.Text = "";
 		this.label_status.Text = "";
 
-		string iniLangMode;
-		iniLangMode=(comboBox.SelectedIndex).ToString();
 		// Every change of selection, including the one made at startup by InitApl, rewrites the
 		// settings file with the new index.
-		WritePrivateProfileString("ENVIRONMENT", "LANGMODE", iniLangMode, 
+		WritePrivateProfileString("ENVIRONMENT", "LANGMODE", comboBox.SelectedIndex.ToString(), 
 			Directory.GetCurrentDirectory() + "\\" + "iTranslator.ini");
 	}
 
@@ -511,11 +507,10 @@ public class MainForm : System.Windows.Forms.Form
 		{
 			// A newly loaded input makes the old translation stale.
 			this.textBox_output.Text = "";
-			RichTextBoxStreamType textBox_input_fileType = RichTextBoxStreamType.PlainText;
 			// PlainText keeps LoadFile from treating the file as RTF.
 			try
 			{
-				this.textBox_input.LoadFile(this.openFileDialog.FileName, textBox_input_fileType);
+				this.textBox_input.LoadFile(this.openFileDialog.FileName, RichTextBoxStreamType.PlainText);
 			}
 			catch(Exception SystemExp)
 			{
@@ -531,10 +526,9 @@ public class MainForm : System.Windows.Forms.Form
 		this.saveFileDialog.RestoreDirectory = true;
 		if(this.saveFileDialog.ShowDialog() == DialogResult.OK)
 		{
-			RichTextBoxStreamType textBox_output_fileType = RichTextBoxStreamType.PlainText;
 			try
 			{
-				this.textBox_output.SaveFile(this.saveFileDialog.FileName, textBox_output_fileType);
+				this.textBox_output.SaveFile(this.saveFileDialog.FileName, RichTextBoxStreamType.PlainText);
 			}
 			catch(Exception SystemExp)
 			{
@@ -617,10 +611,9 @@ public class MainForm : System.Windows.Forms.Form
 		// Only the first dropped file is loaded; others are ignored.
 		string[] str = (string[]) e.Data.GetData(DataFormats.FileDrop,false);
 		this.textBox_output.Text = "";
-		RichTextBoxStreamType textBox_input_fileType = RichTextBoxStreamType.PlainText;
 		try
 		{
-			this.textBox_input.LoadFile(str[0], textBox_input_fileType);
+			this.textBox_input.LoadFile(str[0], RichTextBoxStreamType.PlainText);
 		}
 		catch(Exception SystemExp)
 		{
