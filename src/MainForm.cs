@@ -609,11 +609,11 @@ public class MainForm : System.Windows.Forms.Form
 	{
 		textBox_input.Text ="";
 		// Only the first dropped file is loaded; others are ignored.
-		string[] str = (string[]) e.Data.GetData(DataFormats.FileDrop,false);
+		string[] files = (string[]) e.Data.GetData(DataFormats.FileDrop,false);
 		this.textBox_output.Text = "";
 		try
 		{
-			this.textBox_input.LoadFile(str[0], RichTextBoxStreamType.PlainText);
+			this.textBox_input.LoadFile(files[0], RichTextBoxStreamType.PlainText);
 		}
 		catch(Exception SystemExp)
 		{
